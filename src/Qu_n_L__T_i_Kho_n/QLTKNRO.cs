@@ -13,12 +13,24 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 namespace Quản_Lý_Tài_Khoản
 {
     public partial class QLTKNRO : Form
     {
+        public QLTKNRO()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// The Windows call that places and sizes a window; MoveTabGame uses it for each client.
+        /// </summary>
+        [DllImport("user32.dll")]
+        private static extern bool MoveWindow(IntPtr hWnd, int X, int Y, int nWidth, int nHeight, bool bRepaint);
+
         /// <summary>
         /// Called when the pickPet checkbox changes: green while checked, black otherwise. The
         /// early return keeps the two colour assignments exclusive, and the three toggle handlers
@@ -149,6 +161,14 @@ namespace Quản_Lý_Tài_Khoản
             {
                 File.Move(_Text_.Logo,_Text_.DataLogo);
             }
+        }
+
+        /// <summary>
+        /// The game's data folder, "Data Game" inside _Text_.Folder; it holds _Text_.Logo.
+        /// </summary>
+        private string DataGame()
+        {
+            return _Text_.Folder + "Data Game";
         }
 
         /// <summary>

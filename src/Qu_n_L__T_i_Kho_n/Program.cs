@@ -1,0 +1,19 @@
+using System;
+using System.Windows.Forms;
+
+namespace Quản_Lý_Tài_Khoản
+{
+    internal static class Program
+    {
+        /// <summary>
+        /// Starts the account-manager window.
+        /// </summary>
+        [STAThread]
+        private static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new QLTKNRO());
+        }
+    }
+}
