@@ -11,8 +11,6 @@ namespace Quản_Lý_Tài_Khoản
         [STAThread]
         private static void Main()
         {
-            Application.EnableVisualStyles();
-            Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new QLTKNRO());
         }
     }
