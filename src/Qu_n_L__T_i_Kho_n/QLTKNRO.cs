@@ -107,11 +107,11 @@ namespace Quản_Lý_Tài_Khoản
                 // width gives x = 0 every time, so all windows stack on one spot and no row ever
                 // wraps.
                 int x = Int32.Parse(SizeW.Text) * m;
-                // Wraps to a new row once a window's left edge would pass the primary screen
-                // width. With a 1920-pixel screen and SizeW 400, windows go to x = 0, 400, 800,
-                // 1200 and 1600. The sixth computes 2000, so it resets to x = 0, and n grows by
-                // SizeH.
-                if (x > Screen.PrimaryScreen.Bounds.Width)
+                // Wraps to a new row once a window's right edge (x + SizeW + 5) would pass the
+                // primary screen width; the first window of a row never wraps. With a 1920-pixel
+                // screen and SizeW 400, windows go to x = 0, 400, 800 and 1200. The fifth would
+                // end at 2005, so it resets to x = 0, and n grows by SizeH.
+                if (m > 0 && x + Int32.Parse(SizeW.Text) + 5 > Screen.PrimaryScreen.Bounds.Width)
                 {
                     x = 0;
                     // m is reset to 0 here and then m++ below makes it 1, so the next window goes
@@ -205,6 +205,8 @@ namespace Quản_Lý_Tài_Khoản
                 if (pro.MainWindowTitle.Contains(_Text_.Buzinbun))
                 {
                     pro.Kill();
+                    // Kill does not wait; the client's files stay locked until it has exited.
+                    pro.WaitForExit();
                 }
             }
             // MoveDataGame has to run before ClearDataGame, so the move happens while the data
