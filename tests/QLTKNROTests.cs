@@ -87,7 +87,7 @@ public class QLTKNROTests : IDisposable
     }
 
     [Fact]
-    public void DeleteDataKeepsTheLogoAndSubfoldersAndDeletesTheOtherFiles()
+    public void DeleteDataKeepsTheLatestLogoAndSubfoldersAndDeletesTheOtherFiles()
     {
         File.WriteAllText(_Text_.Logo, "logo");
         File.WriteAllText(Path.Combine(game, "Data Game", "a.dat"), "a");
@@ -96,6 +96,9 @@ public class QLTKNROTests : IDisposable
         Assert.Equal("logo", File.ReadAllText(_Text_.DataLogo));
         Assert.Empty(Directory.GetFiles(Path.Combine(game, "Data Game")));
         Assert.True(File.Exists(Path.Combine(game, "Data Game", "sub", "s.dat")));
+        File.WriteAllText(_Text_.Logo, "new logo");
+        DeleteData();
+        Assert.Equal("new logo", File.ReadAllText(_Text_.DataLogo));
     }
 
     [Fact]

@@ -151,14 +151,14 @@ namespace Quản_Lý_Tài_Khoản
         }
 
         /// <summary>
-        /// Moves _Text_.Logo to _Text_.DataLogo when the first exists; nothing happens when it is
-        /// absent. File.Move throws if the destination file already exists, and that exception
-        /// reaches DeleteDataGame before ClearDataGame runs.
+        /// Moves _Text_.Logo to _Text_.DataLogo when the first exists, replacing a logo saved by an
+        /// earlier deletion; nothing happens when it is absent.
         /// </summary>
         private void MoveDataGame()
         {
             if(File.Exists(_Text_.Logo))
             {
+                File.Delete(_Text_.DataLogo);
                 File.Move(_Text_.Logo,_Text_.DataLogo);
             }
         }
