@@ -3,15 +3,6 @@
  * relative folder paths, a log file name and an executable name. A static constructor sets every
  * field once.
  */
-using System.IO;
-using System.Net.Http;
-using System.Resources;
-using System.Runtime.InteropServices;
-using System.Security.Permissions;
-using Microsoft.Win32;
-using System.Runtime.CompilerServices;
-using System.Windows.Forms;
-
 
 public class _Text_
 {
