@@ -95,35 +95,35 @@ namespace Quản_Lý_Tài_Khoản
                     gamepros.Add(pro);
                 }
             }
-            // m counts windows placed in the current row and n is the top edge of that row in
-            // pixels; both start at the screen's top-left corner.
-            int m = 0;
-            int n = 0;
+            // column counts windows placed in the current row and top is the top edge of that row
+            // in pixels; both start at the screen's top-left corner.
+            int column = 0;
+            int top = 0;
             foreach (var gamepro in gamepros)
             {
-                nint hWnd = gamepro.MainWindowHandle;
+                IntPtr hWnd = gamepro.MainWindowHandle;
                 // SizeW and SizeH are parsed again on every pass, so an empty field or a number
                 // too large for an int makes Int32.Parse throw before any window is moved. A zero
                 // width gives x = 0 every time, so all windows stack on one spot and no row ever
                 // wraps.
-                int x = Int32.Parse(SizeW.Text) * m;
+                int x = Int32.Parse(SizeW.Text) * column;
                 // Wraps to a new row once a window's right edge (x + SizeW + 5) would pass the
                 // primary screen width; the first window of a row never wraps. With a 1920-pixel
                 // screen and SizeW 400, windows go to x = 0, 400, 800 and 1200. The fifth would
-                // end at 2005, so it resets to x = 0, and n grows by SizeH.
-                if (m > 0 && x + Int32.Parse(SizeW.Text) + 5 > Screen.PrimaryScreen.Bounds.Width)
+                // end at 2005, so it resets to x = 0, and top grows by SizeH.
+                if (column > 0 && x + Int32.Parse(SizeW.Text) + 5 > Screen.PrimaryScreen.Bounds.Width)
                 {
                     x = 0;
-                    // m is reset to 0 here and then m++ below makes it 1, so the next window goes
-                    // to x = SizeW in the new row.
-                    m = 0;
-                    n = n + Int32.Parse(SizeH.Text);
+                    // column is reset to 0 here and then column++ below makes it 1, so the next
+                    // window goes to x = SizeW in the new row.
+                    column = 0;
+                    top = top + Int32.Parse(SizeH.Text);
                 }
                 // Each window is SizeW + 5 wide and SizeH + 25 high, but positions step by only
                 // SizeW and SizeH. Neighbouring windows therefore overlap by 5 pixels horizontally
                 // and 25 pixels vertically.
-                MoveWindow(hWnd, x, n, Int32.Parse(SizeW.Text) + 5, Int32.Parse(SizeH.Text) + 25, true);
-                m++;
+                MoveWindow(hWnd, x, top, Int32.Parse(SizeW.Text) + 5, Int32.Parse(SizeH.Text) + 25, true);
+                column++;
             }
         }
 
