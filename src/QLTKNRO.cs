@@ -179,8 +179,8 @@ namespace Quản_Lý_Tài_Khoản
         {
             // A slash is appended to the DataGame() result before the DirectoryInfo is built. If
             // the folder does not exist, GetFiles throws DirectoryNotFoundException.
-            DirectoryInfo yourdelete = new DirectoryInfo(DataGame() + "/");
-            foreach (System.IO.FileInfo file in yourdelete.GetFiles())
+            DirectoryInfo dataFolder = new DirectoryInfo(DataGame() + "/");
+            foreach (FileInfo file in dataFolder.GetFiles())
             {
                 // A file that cannot be deleted throws here, and the files after it in the listing
                 // are kept.
